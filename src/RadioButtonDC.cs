@@ -46,19 +46,19 @@ namespace DataConnectionControls
         public Color HiddenColor
         {
             get { return _HiddenColor; }
-            set { _HiddenColor = value; OnPropertyChanged(HiddenColor.Name); }
+            set { _HiddenColor = value; OnPropertyChanged("HiddenColor"); }
         }
         [Browsable(true), Description("Hidden Indicator Border Color"), Category("Custom")]
         public Color HiddenBorderColor
         {
             get { return _HiddenBorderColor; }
-            set { _HiddenBorderColor = value; OnPropertyChanged(_HiddenBorderColor.Name); }
+            set { _HiddenBorderColor = value; OnPropertyChanged("HiddenBorderColor"); }
         }
         [Browsable(true), Description("Hidden Indicator Text Color"), Category("Custom")]
         public Color HiddenTextColor
         {
             get { return _HiddenTextColor; }
-            set { _HiddenTextColor = value; OnPropertyChanged(_HiddenTextColor.Name); }
+            set { _HiddenTextColor = value; OnPropertyChanged("HiddenTextColor"); }
         }
         [Browsable(true), Description("Hide Radio Button Indicator"), Category("Custom")]
         public bool HideIndicator
@@ -95,11 +95,11 @@ namespace DataConnectionControls
 
         public RadioButtonDC()
         {
-            // Only HideIndicator forces a repaint here. Changes to the hidden colours appear on
-            // the next repaint from any other cause.
+            // HideIndicator and the hidden colours change what OnPaint draws, so each repaints.
             this.PropertyChanged += new PropertyChangedEventHandler((s, e) =>
             {
-                if (e.PropertyName == "HideIndicator")
+                if (e.PropertyName == "HideIndicator" || e.PropertyName == "HiddenColor" ||
+                    e.PropertyName == "HiddenBorderColor" || e.PropertyName == "HiddenTextColor")
                 {
                     this.Invalidate();
                 }

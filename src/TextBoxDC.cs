@@ -160,12 +160,13 @@ namespace DataConnectionControls
 		/// <summary>
 		/// Restarts the countdown on every edit, so DebounceValueChanged fires once, DebounceTime
 		/// after the last keystroke. With 1000 ms, typing "12.5" fires once, 1 s after the "5".
-		/// This runs whether or not UseDebounce is set.
+		/// It runs only while UseDebounce is set.
 		/// </summary>
 		void TextBoxDC_TextChanged(object sender, EventArgs e)
 		{
 			this.debounceTimer.Stop();
-			this.debounceTimer.Start();
+			if (_useDebounce)
+				this.debounceTimer.Start();
 		}
 
 		void DebounceTimer_Tick(object sender, EventArgs e)

@@ -145,24 +145,30 @@ public class ControlTests
 	[Fact]
 	public void HiddenIndicatorRadioButtonPaintsABox()
 	{
-		Panel panel = new Panel();
-		panel.BackColor = Color.White;
+		Form form = new Form();
+		form.BackColor = Color.White;
 		RadioButtonDC radio = new RadioButtonDC();
 		radio.Size = new Size(100, 20);
 		radio.Text = "ab";
-		radio.HiddenTextColor = Color.Blue;
-		panel.Controls.Add(radio);
+		form.Controls.Add(radio);
+		form.Show();
 		List<string> changed = new List<string>();
 		radio.PropertyChanged += new PropertyChangedEventHandler(delegate(object s, PropertyChangedEventArgs e) { changed.Add(e.PropertyName); });
+		int repaints = 0;
+		radio.Invalidated += new InvalidateEventHandler(delegate { repaints++; });
 		radio.HideIndicator = true;
 		radio.TextAlign = ContentAlignment.MiddleRight;
 		radio.TextAlign = ContentAlignment.MiddleRight;
-		Assert.Equal("HideIndicator TextAlign", string.Join(" ", changed.ToArray()));
+		repaints = 0;
+		radio.HiddenTextColor = Color.Blue;
+		radio.HiddenBorderColor = Color.Red;
+		Assert.Equal("HideIndicator TextAlign HiddenTextColor HiddenBorderColor", string.Join(" ", changed.ToArray()));
+		Assert.Equal(2, repaints);
 
 		radio.Checked = true;
 		Bitmap bitmap = Draw(radio);
 		Assert.Equal(Color.LimeGreen.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
-		Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(99, 19).ToArgb());
+		Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(99, 19).ToArgb());
 		// The text is drawn, right aligned, in HiddenTextColor.
 		bool left = false, right = false;
 		for (int x = 1; x < 99; x++)
@@ -178,6 +184,7 @@ public class ControlTests
 		bitmap = Draw(radio);
 		Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
 		Assert.Equal(Color.DarkGray.ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
+		form.Dispose();
 	}
 
 	[Fact]
@@ -195,9 +202,10 @@ public class ControlTests
 		Pump(300);
 		Assert.Equal(1, settled);
 
-		// Turning UseDebounce off cancels the pending one.
+		// Turning UseDebounce off cancels the pending one, and later edits start none.
 		box.Text = "123";
 		box.UseDebounce = false;
+		box.Text = "1234";
 		Pump(300);
 		Assert.Equal(1, settled);
 
