@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
@@ -128,14 +127,15 @@ public class ControlTests
 		Panel panel = new Panel();
 		SwitchSimCntrlDC first = new SwitchSimCntrlDC();
 		SwitchSimCntrlDC second = new SwitchSimCntrlDC();
-		RadioButton plainFirst = new RadioButton();
-		RadioButton plainSecond = new RadioButton();
 		panel.Controls.AddRange(new Control[] { first, second });
 		first.Checked = true;
 		second.Checked = true;
 		Assert.True(first.Checked && second.Checked);
 
+		// Plain radio buttons in one parent uncheck each other.
 		Panel plainPanel = new Panel();
+		RadioButton plainFirst = new RadioButton();
+		RadioButton plainSecond = new RadioButton();
 		plainPanel.Controls.AddRange(new Control[] { plainFirst, plainSecond });
 		plainFirst.Checked = true;
 		plainSecond.Checked = true;
