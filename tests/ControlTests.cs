@@ -121,25 +121,22 @@ public class ControlTests
 		Assert.Equal(1, changes);
 	}
 
-	[Fact]
-	public void SwitchesInOneParentKeepTheServersValue()
+	// Checks two radio buttons in one parent, one after the other.
+	static bool BothStayChecked(RadioButton first, RadioButton second)
 	{
 		Panel panel = new Panel();
-		SwitchSimCntrlDC first = new SwitchSimCntrlDC();
-		SwitchSimCntrlDC second = new SwitchSimCntrlDC();
 		panel.Controls.AddRange(new Control[] { first, second });
 		first.Checked = true;
 		second.Checked = true;
-		Assert.True(first.Checked && second.Checked);
+		return first.Checked && second.Checked;
+	}
 
+	[Fact]
+	public void SwitchesInOneParentKeepTheServersValue()
+	{
+		Assert.True(BothStayChecked(new SwitchSimCntrlDC(), new SwitchSimCntrlDC()));
 		// Plain radio buttons in one parent uncheck each other.
-		Panel plainPanel = new Panel();
-		RadioButton plainFirst = new RadioButton();
-		RadioButton plainSecond = new RadioButton();
-		plainPanel.Controls.AddRange(new Control[] { plainFirst, plainSecond });
-		plainFirst.Checked = true;
-		plainSecond.Checked = true;
-		Assert.False(plainFirst.Checked);
+		Assert.False(BothStayChecked(new RadioButton(), new RadioButton()));
 	}
 
 	[Fact]
