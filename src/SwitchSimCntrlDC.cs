@@ -64,10 +64,7 @@ namespace DataConnectionControls
 			get { return DataDirectionType.ServerToClient; }
 		}
 
-		/// <summary>
-		/// Starts at ClearFault (0).
-		/// </summary>
-		private SwitchSimFaultMode _SwitchSimFaultMode = 0;
+		private SwitchSimFaultMode _SwitchSimFaultMode = SwitchSimFaultMode.ClearFault;
 		[Description("SwitchSimFaultState")]
 		[Category("Data")]
 		public SwitchSimFaultMode SwitchSimFaultMode
