@@ -75,8 +75,8 @@ namespace DataConnectionControls
 		{
 			// Raised only when the inner button's NotifyAction asks for down notifications
 			// (StateDown or Both); otherwise the press is swallowed here.
-			if ((this.cButton1.NotifyAction == CButton.ButtonAction.StateDown ||
-				  this.cButton1.NotifyAction == CButton.ButtonAction.Both))
+			if (this.cButton1.NotifyAction == CButton.ButtonAction.StateDown ||
+				this.cButton1.NotifyAction == CButton.ButtonAction.Both)
 			{
 				if (ButtonStateDown != null)
 				{
@@ -89,8 +89,8 @@ namespace DataConnectionControls
 		private void ButtonIsUp(object sender, EventArgs e)
 		{
 			// Mirrors ButtonIsDown for release: StateUp or Both only.
-			if ((this.cButton1.NotifyAction == CButton.ButtonAction.StateUp ||
-				  this.cButton1.NotifyAction == CButton.ButtonAction.Both))
+			if (this.cButton1.NotifyAction == CButton.ButtonAction.StateUp ||
+				this.cButton1.NotifyAction == CButton.ButtonAction.Both)
 			{
 				if (ButtonStateUp != null)
 				{
@@ -112,7 +112,7 @@ namespace DataConnectionControls
 
 		private void SetLedState(bool state)
 		{
-			this.cLed1.State = (state == true) ? CLed.LedState.On : CLed.LedState.Off;
+			this.cLed1.State = state ? CLed.LedState.On : CLed.LedState.Off;
 		}
 	}
 }
