@@ -127,9 +127,9 @@ namespace DataConnectionControls
                 // base.OnPaint has already drawn the round indicator and text, so the whole client
                 // area is wiped before the box is drawn over it.
                 pevent.Graphics.Clear(Parent.BackColor);
-                using (Brush edgebrush = new SolidBrush(Checked ? HiddenColor : Parent.BackColor))
+                using (Brush fillbrush = new SolidBrush(Checked ? HiddenColor : Parent.BackColor))
                 {
-                    pevent.Graphics.FillRectangle(edgebrush, ClientRectangle);
+                    pevent.Graphics.FillRectangle(fillbrush, ClientRectangle);
                 }
                 TextFormatFlags textalign = TextFormatFlags.Default ;
                 // Only the horizontal part of TextAlign is used. Top and Bottom alignments are
